@@ -31,19 +31,16 @@ namespace System.Workflow.ComponentModel
     {
         private static Dictionary<string, DependencyProperty> registered = new Dictionary<string, DependencyProperty>();
 
-        private DependencyProperty(string name, Type propertyType)
+        private DependencyProperty(Type propertyType)
         {
-            this.Name = name;
             this.PropertyType = propertyType;
         }
-
-        public string Name { get; private set; }
 
         public Type PropertyType { get; private set; }
 
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType)
         {
-            DependencyProperty property = new DependencyProperty(name, propertyType);
+            DependencyProperty property = new DependencyProperty(propertyType);
             DependencyProperty.registered.Add(ownerType.FullName + "." + name, property);
             return property;
         }
