@@ -367,7 +367,7 @@ namespace MIBERA
             activitybind4.Path = "ctrlProcurementValue";
             this.autoAssignActivity3.ManagerUserName = null;
             this.autoAssignActivity3.Name = "autoAssignActivity3";
-            this.autoAssignActivity3.SetBinding(MIBERA.Workflow.Activities.AutoAssignActivity.EmployeeUserNameProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind4)));
+            this.autoAssignActivity3.SetBinding(MIBERA.Workflow.Activities.AutoAssignActivity.EmployeeUserNameProperty, activitybind4);
             // 
             // initiatorActivity1
             // 
@@ -415,7 +415,7 @@ namespace MIBERA
             activitybind3.Path = "ctrlProcurementValue";
             this.autoAssignActivity2.ManagerUserName = null;
             this.autoAssignActivity2.Name = "autoAssignActivity2";
-            this.autoAssignActivity2.SetBinding(MIBERA.Workflow.Activities.AutoAssignActivity.EmployeeUserNameProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind3)));
+            this.autoAssignActivity2.SetBinding(MIBERA.Workflow.Activities.AutoAssignActivity.EmployeeUserNameProperty, activitybind3);
             // 
             // initiatorActivity2
             // 
@@ -481,7 +481,7 @@ namespace MIBERA
             activitybind1.Path = "ctrlProcurementValue";
             this.autoAssignActivity1.ManagerUserName = null;
             this.autoAssignActivity1.Name = "autoAssignActivity1";
-            this.autoAssignActivity1.SetBinding(MIBERA.Workflow.Activities.AutoAssignActivity.EmployeeUserNameProperty, ((System.Workflow.ComponentModel.ActivityBind)(activitybind1)));
+            this.autoAssignActivity1.SetBinding(MIBERA.Workflow.Activities.AutoAssignActivity.EmployeeUserNameProperty, activitybind1);
             // 
             // importPageActivity1
             // 
